@@ -41,21 +41,19 @@ public abstract class GameTest
 		}
 	}
 
-	/// <summary>Adds to each scene a GameManager and a Canvas left over from play.</summary>
-	protected static void WithLeftovers()
+	/// <summary>Loads a scene that finds a GameManager and a Canvas left over from play, and checks that it removes them.</summary>
+	protected static void AssertLoadRemovesLeftovers(string scene)
 	{
-		Engine.sceneBuilder = scene =>
+		Engine.sceneBuilder = name =>
 		{
-			Scenes.Build(scene);
+			Scenes.Build(name);
 			new GameObject("GameManager") { tag = "Gamemanager" };
 			new GameObject("Canvas") { tag = "Canvas" };
 		};
-	}
-
-	protected static void AssertNoLeftovers()
-	{
+		Load(scene);
 		Assert.Null(GameObject.FindGameObjectWithTag("Gamemanager"));
 		Assert.Null(GameObject.FindGameObjectWithTag("Canvas"));
+		Engine.sceneBuilder = Scenes.Build;
 	}
 
 	/// <summary>A button's click, then the frame end where the load it asks for takes effect.</summary>

@@ -7,9 +7,7 @@ public class ScreenTests : GameTest
 	[Fact]
 	public void StartScreenRemovesLeftoversPlaysTheIntroAndLeads()
 	{
-		WithLeftovers();
-		Load("Starting_screen");
-		AssertNoLeftovers();
+		AssertLoadRemovesLeftovers("Starting_screen");
 		TestSize2_script start = Scenes.Script<TestSize2_script>("StartScreen");
 		AudioSource source = start.GetComponent<AudioSource>();
 		Assert.True(source.isPlaying);
@@ -29,9 +27,7 @@ public class ScreenTests : GameTest
 	{
 		PlayerPrefs.SetInt("currentlives", 1);
 		PlayerPrefs.SetInt("currentlevelscore", 50);
-		WithLeftovers();
-		Load("Level_Selection_One");
-		AssertNoLeftovers();
+		AssertLoadRemovesLeftovers("Level_Selection_One");
 		Assert.Equal(4, PlayerPrefs.GetInt("currentlives"));
 		Assert.Equal(0, PlayerPrefs.GetInt("currentlevelscore"));
 
@@ -63,9 +59,7 @@ public class ScreenTests : GameTest
 	{
 		BannerView.lastLoaded = null;
 		PlayerPrefs.SetInt("currentlevelscore", 50);
-		WithLeftovers();
-		Load("Game_Over");
-		AssertNoLeftovers();
+		AssertLoadRemovesLeftovers("Game_Over");
 		Assert.Equal(0, PlayerPrefs.GetInt("currentlevelscore"));
 		Assert.Equal(4, PlayerPrefs.GetInt("currentlives"));
 		BannerView banner = BannerView.lastLoaded;
