@@ -14,7 +14,7 @@ public abstract class GameTest
 		Engine.sceneBuilder = Scenes.Build;
 	}
 
-	/// <summary>Loads a scene and runs a frame, so its Awakes and Starts have run.</summary>
+	/// <summary>Loads a scene at the first frame's end and runs the next, so its Awakes and Starts have run.</summary>
 	protected static void Load(string scene)
 	{
 		Application.LoadLevel(scene);
