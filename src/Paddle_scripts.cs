@@ -209,12 +209,12 @@ public class Paddle_scripts : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Translate is relative, so this shifts the paddle by its own x rather than stopping it.
+	/// Holds the paddle where it is.
 	/// </summary>
 	public void StopMovement()
 	{
 		float x = this.transform.position.x;
-		transform.Translate(x, 0, 0);
+		transform.position = new Vector3(x, transform.position.y, transform.position.z);
 	}
 
 

@@ -52,6 +52,8 @@ public class LevelTests : GameTest
 		Engine.Frame(0.1f);
 		Assert.Equal(5, paddle.position.x, 3);
 		Input.touches.Clear();
+		Scenes.Script<Paddle_scripts>("Paddle").StopMovement();
+		Assert.Equal(5, paddle.position.x, 3);
 		Scenes.Script<Paddle_scripts>("Paddle").MoveLeft();
 		Assert.Equal(0, paddle.position.x, 3);
 		Input.axes["Horizontal"] = 1;
