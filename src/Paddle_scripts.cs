@@ -238,10 +238,12 @@ public class Paddle_scripts : MonoBehaviour
 	/// </summary>
 	public void IncreasePaddleSize()
 	{
+			// A size change still in force is undone first, so the state always matches the scale
+			// and one restore brings the paddle back to normal; an earlier pickup's restore may
+			// then end this one early.
+			BackToNormalSizePaddle();
 			transform.localScale += new Vector3 (8f, 0f, 0f);
 			isPaddleSizeChanged = 0;
-			// Each pickup schedules its own restore; a second pickup before it fires changes the
-			// scale again while the state only records the latest size.
 			Invoke ("BackToNormalSizePaddle", 10f);
 	}
 
@@ -262,6 +264,7 @@ public class Paddle_scripts : MonoBehaviour
 
 	public void DecreasePaddleSize()
 	{
+			BackToNormalSizePaddle();
 			transform.localScale -= new Vector3 (6f, 0f, 0f);
 			isPaddleSizeChanged = 2;
 			Invoke ("BackToNormalSizePaddle", 10f);

@@ -68,6 +68,13 @@ public class PowerUpTests : GameTest
 		Assert.Equal(width - 6, paddle.transform.localScale.x);
 		Engine.Frame(10);
 		Assert.Equal(width, paddle.transform.localScale.x);
+
+		Catch(1);
+		Engine.Frame(5);
+		Catch(8);
+		Assert.Equal(width - 6, paddle.transform.localScale.x);
+		Engine.Frame(10);
+		Assert.Equal(width, paddle.transform.localScale.x);
 	}
 
 	[Fact]
