@@ -7,7 +7,7 @@ public class GameManager_script : MonoBehaviour {
     private int livesgm = 4;
     private int highscore;
     private Text scoretext;
-    private Text leveltext;
+    private Text livestext;
     private Text highscoretext;
     private GameObject[] bricks;
     private GameObject[] noOfBall;
@@ -113,8 +113,8 @@ public class GameManager_script : MonoBehaviour {
             Application.LoadLevel("Game_Over");
         }
 
-        leveltext = GameObject.Find("Lives_text").GetComponent<Text>();
-        leveltext.text = "Lives : " + PlayerPrefs.GetInt("currentlives");
+        livestext = GameObject.Find("Lives_text").GetComponent<Text>();
+        livestext.text = "Lives : " + PlayerPrefs.GetInt("currentlives");
     }
 
     
