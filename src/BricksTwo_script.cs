@@ -4,7 +4,7 @@ public class BricksTwo_script : MonoBehaviour {
 
     private GameObject gm;
     private GameObject lv;
-    private int num;
+    private int hitCount;
     public AudioClip clip;
     public AudioClip Fclip;
     /// <summary>
@@ -48,9 +48,9 @@ public class BricksTwo_script : MonoBehaviour {
     {
         // Every solid hit is counted and plays the sound; the brick breaks on exactly the second
         // hit while it is not a trigger.
-        num++;
+        hitCount++;
         AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
-        if (num == 2 && !this.gameObject.GetComponent<Collider>().isTrigger)
+        if (hitCount == 2 && !this.gameObject.GetComponent<Collider>().isTrigger)
         {
             lv.GetComponent<LevelManager_script>().BricksDecrement(1);
             gm.GetComponent<GameManager_script>().scoreIncrement(10 * originalScoring);
