@@ -17,7 +17,7 @@ public class Paddle_scripts : MonoBehaviour
 	/// Size state: 1 normal, 0 enlarged, 2 shrunk. It selects the movement bounds and the beam
 	/// offsets.
 	/// </summary>
-	private int isPaddleSizeChanged = 1;
+	private int paddleSizeState = 1;
 
 	private GameObject newball;
 	private GameObject specialball;
@@ -91,7 +91,7 @@ public class Paddle_scripts : MonoBehaviour
 		transform.Translate(paddleSpeed * Input.GetAxis("Horizontal") * Time.deltaTime, 0, 0);
 		// Clamps differ by size so the paddle edge stays inside the field: ±15.5 enlarged, ±19.5
 		// normal, ±22.5 shrunk.
-		if (isPaddleSizeChanged == 0) 
+		if (paddleSizeState == 0) 
 		{
 			if (transform.position.x < -15.5)
 		    {
@@ -103,7 +103,7 @@ public class Paddle_scripts : MonoBehaviour
 			    transform.position = new Vector3(15.5f,transform.position.y	,transform.position.z);
 		    }
 		} 
-		else if (isPaddleSizeChanged == 1) 
+		else if (paddleSizeState == 1) 
 		{
 			if (transform.position.x < -19.5)
 			{
@@ -115,7 +115,7 @@ public class Paddle_scripts : MonoBehaviour
 				transform.position = new Vector3 (19.5f, transform.position.y, transform.position.z);
 			}
 		}
-		else if (isPaddleSizeChanged == 2) 
+		else if (paddleSizeState == 2) 
 		{
 			if (transform.position.x < -22.5)
 			{
@@ -243,7 +243,7 @@ public class Paddle_scripts : MonoBehaviour
 			// then end this one early.
 			BackToNormalSizePaddle();
 			transform.localScale += new Vector3 (8f, 0f, 0f);
-			isPaddleSizeChanged = 0;
+			paddleSizeState = 0;
 			Invoke ("BackToNormalSizePaddle", 10f);
 	}
 
@@ -266,7 +266,7 @@ public class Paddle_scripts : MonoBehaviour
 	{
 			BackToNormalSizePaddle();
 			transform.localScale -= new Vector3 (6f, 0f, 0f);
-			isPaddleSizeChanged = 2;
+			paddleSizeState = 2;
 			Invoke ("BackToNormalSizePaddle", 10f);
 	}
 
@@ -276,15 +276,15 @@ public class Paddle_scripts : MonoBehaviour
 	/// </summary>
 	void BackToNormalSizePaddle()
 	{
-		if(isPaddleSizeChanged == 2)
+		if(paddleSizeState == 2)
 		{
 			transform.localScale += new Vector3 (6f, 0f, 0f);
-			isPaddleSizeChanged = 1;
+			paddleSizeState = 1;
 		}
-		if(isPaddleSizeChanged == 0)
+		if(paddleSizeState == 0)
 		{
 			transform.localScale -= new Vector3 (8f, 0f, 0f);
-			isPaddleSizeChanged = 1;
+			paddleSizeState = 1;
 		}
 	}
 
@@ -295,7 +295,7 @@ public class Paddle_scripts : MonoBehaviour
 	public IEnumerator StartBeam()
 	{
 		source.Play ();
-		if(isPaddleSizeChanged == 1)
+		if(paddleSizeState == 1)
 		{
 			for (int i=1;i<100;i++)
 			{
@@ -304,7 +304,7 @@ public class Paddle_scripts : MonoBehaviour
 				yield return new WaitForSeconds(0.3f);
 			}
 		}
-		else if(isPaddleSizeChanged == 2)
+		else if(paddleSizeState == 2)
 		{
 			for (int i=1;i<100;i++)
 			{
@@ -313,7 +313,7 @@ public class Paddle_scripts : MonoBehaviour
 				yield return new WaitForSeconds(0.3f);
 			}
 		}
-		else if(isPaddleSizeChanged == 0)
+		else if(paddleSizeState == 0)
 		{
 			for (int i=1;i<100;i++)
 			{
