@@ -39,7 +39,7 @@ public class LevelManager_script : MonoBehaviour
 			}
 			else
 			{
-				Application.LoadLevel ((nextlevel + 1));
+				Application.LoadLevel (nextlevel + 1);
 			}
 			// Runs after LoadLevel is requested; the scene switch happens at frame end, so gm is
 			// still reachable here.

@@ -41,8 +41,7 @@ public class Restart_script : MonoBehaviour
 
 	private void RequestBanner()
 	{
-		String real = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
-		String adUnitId = real; 
+		String adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 		
 		// Create a 320x50 banner at the top of the screen.
 		BannerView bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
